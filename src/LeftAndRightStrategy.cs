@@ -15,7 +15,7 @@ public class LeftAndRightStrategy: IGameStrategy {
 
 		// The midline is (cols-2)/2; with cols 10 that is 4. Cells left of it pull toward it,
 		// cells right of it pull the other way.
-		if(cell1.row == cell2.row  && cell1.col < (cols-2)/2 && cell2.col < (cols-2)/2)
+		if(cell1.row == cell2.row  && cell1.col <= (cols-2)/2 && cell2.col <= (cols-2)/2)
 		{
 			// Both cells on the left half of one row: the right-hand one is shifted first, so the
 			// left one's index stays valid.

@@ -26,8 +26,7 @@ public class SoundBase : MonoBehaviour {
 		if (Instance != null)
 			return;
 
-		// Reads "Sound" here, while GameScene reads and writes "Volume".
-		if (PlayerPrefs.GetInt ("Sound", 1) == 0)
+		if (PlayerPrefs.GetInt ("Volume", 1) == 0)
         {
 			GetComponent<AudioSource> ().volume = 0;
 		}

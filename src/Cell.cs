@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Cell {
+
+	public int row;
+
+	public int col;
+
+}
