@@ -52,7 +52,7 @@ public class AdmobRequest : MonoBehaviour {
 
 	public bool AvailableInterstitial ()
 	{
-		return interstitial != null && interstitial.IsLoaded ();
+		return interstitial.IsLoaded ();
 	}
 
 	public void ShowInterstitial ()
