@@ -39,6 +39,7 @@ public static class Program {
 		GameObject sceneObject = new GameObject ("GameScene");
 		GameScene scene = mode == "leisure" ? sceneObject.AddComponent<LeisureModeScene> () : sceneObject.AddComponent<TimeModeScene> ();
 		scene.gameManager = gameManager;
+		gameManager.gameScene = scene;
 		scene.pause = Dialog ("pause");
 		scene.recoverSavedGameDlg = Dialog ("recoverSavedGameDlg");
 		scene.playGameDlg = Dialog ("playGameDlg");

@@ -227,6 +227,12 @@ public  class GameScene :   BaseScene
 	}
 	void GetInvitableFriendsCallback(IResult result)
 	{
+		if (result.Error != null)
+		{
+			ShowNotice (result.Error);
+			return;
+		}
+
 		Debug.LogError ("rawdata: " + result.RawResult);
 		// Assumes a JSON object with a "data" array whose items are objects. Any other shape makes
 		// a cast or the key lookup throw.

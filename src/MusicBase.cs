@@ -8,8 +8,10 @@ public class MusicBase : MonoBehaviour {
 	void Awake ()
 	{
 		// The first instance wins, as with SoundBase.
-		if (Instance != null)
+		if (Instance != null) {
+			Destroy (gameObject);
 			return;
+		}
 
 		DontDestroyOnLoad(gameObject);
 		Instance = this;

@@ -21,10 +21,12 @@ public class SoundBase : MonoBehaviour {
 
 
 
-		// The first instance wins. Later copies return before DontDestroyOnLoad, so they are not
-		// kept across scenes.
-		if (Instance != null)
+		// The first instance wins. Later copies, such as the one a scene loaded again holds, are
+		// destroyed.
+		if (Instance != null) {
+			Destroy (gameObject);
 			return;
+		}
 
 		if (PlayerPrefs.GetInt ("Volume", 1) == 0)
         {

@@ -14,6 +14,8 @@ namespace UnityEngine {
 		public string name;
 
 		public static void DontDestroyOnLoad (Object target) {}
+
+		public static void Destroy (Object obj) { Console.WriteLine (obj.name + " destroyed"); }
 	}
 
 	public class GameObject : Object {
