@@ -1,4 +1,4 @@
-// Stand-in for the Play services types that src/Com/Google/Android/Gms/Common/Api/AndroidManifest.cs
+// Stand-in for the Play services types that src/Com/Google/Android/Gms/Common/Api/PlayServicesBindings.cs
 // names: empty, for the build alone.
 namespace Com.Google.Android.Gms.Common.Api {
 
