@@ -236,25 +236,24 @@ public  class GameScene :   BaseScene
 		Debug.LogError ("rawdata: " + result.RawResult);
 		// Assumes a JSON object with a "data" array whose items are objects. Any other shape makes
 		// a cast or the key lookup throw.
-		Dictionary<string, object> list = Json.Deserialize (result.RawResult) as Dictionary<string, object>;
-		List<System.Object> list1 = new List<System.Object> ();
-		list1 =(List<System.Object>) list ["data"];
+		Dictionary<string, object> response = Json.Deserialize (result.RawResult) as Dictionary<string, object>;
+		List<System.Object> friends = (List<System.Object>) response ["data"];
 
-		int _friendCount = list1.Count;
+		int _friendCount = friends.Count;
 		Debug.Log (("Found friends on FB, _friendCount ... " + _friendCount));
 
-		List<string> objs = new List<string>();
+		List<string> friendIds = new List<string>();
 		for (int i = 0; i < _friendCount; ++i)
 		{
 
-			string id = getDataValueForKey ((Dictionary<string, object>)list1[i], "id");
-			string name = getDataValueForKey ((Dictionary<string, object>)list1[i], "name");
+			string id = getDataValueForKey ((Dictionary<string, object>)friends[i], "id");
+			string name = getDataValueForKey ((Dictionary<string, object>)friends[i], "name");
 			Debug.LogError (name);
-			objs.Add (id);
+			friendIds.Add (id);
 		}
 
 		// Sends a request to every invitable friend found. An empty list is still passed on.
-		FB.AppRequest("Play Pikachu 2003", objs, null, null, null, null, "Invite Friends", AppInviteCallback);
+		FB.AppRequest("Play Pikachu 2003", friendIds, null, null, null, null, "Invite Friends", AppInviteCallback);
 
 	}
 
