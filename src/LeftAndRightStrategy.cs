@@ -10,7 +10,6 @@ public class LeftAndRightStrategy: IGameStrategy {
 		int startCol = cell1.col;
 		int endCol = cell2.col;
 
-		int rows = matrix.GetLength (0);
 		int cols = matrix.GetLength (1);
 
 		// The midline is (cols-2)/2; with cols 10 that is 4. Cells left of it pull toward it,

@@ -11,7 +11,6 @@ public class TopAndBottomStrategy : IGameStrategy {
 		matrix [cell2.row, cell2.col] = 0;
 
 		int rows = matrix.GetLength (0);
-		int cols = matrix.GetLength (1);
 
 		int startRow = cell1.row;
 		int endRow = cell2.row;

@@ -9,7 +9,6 @@ public class XCenterStrategy : IGameStrategy {
 		matrix [cell1.row, cell1.col] = 0;
 		matrix [cell2.row, cell2.col] = 0;
 
-		int rows = matrix.GetLength (0);
 		int cols = matrix.GetLength (1);
 
 		int startCol = cell1.col;
