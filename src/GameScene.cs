@@ -240,7 +240,7 @@ public  class GameScene :   BaseScene
 		List<System.Object> friends = (List<System.Object>) response ["data"];
 
 		int _friendCount = friends.Count;
-		Debug.Log (("Found friends on FB, _friendCount ... " + _friendCount));
+		Debug.Log ("Found friends on FB, _friendCount ... " + _friendCount);
 
 		List<string> friendIds = new List<string>();
 		for (int i = 0; i < _friendCount; ++i)
